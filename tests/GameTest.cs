@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using System.Reflection;
+using UnityEngine;
+using Xunit;
+
+// The scripts share static state: tests run one at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+/// <summary>
+/// Each test starts from an empty scene, the scripts' statics as at load, and an empty
+/// PlayerPrefs file of its own.
+/// </summary>
+public abstract class GameTest : IDisposable
+{
+    readonly string prefs = Path.GetTempFileName();
+
+    protected GameTest()
+    {
+        File.Delete(prefs);
+        Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        Engine.Reset();
+        foreach (var t in typeof(Player).Assembly.GetTypes())
+        {
+            foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+                f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
+            t.TypeInitializer?.Invoke(null, null);
+        }
+    }
+
+    public void Dispose() => File.Delete(prefs);
+
+    /// <summary>A new object, inactive so that fields can be set before its scripts awake.</summary>
+    protected static GameObject Obj(string tag = "Untagged")
+    {
+        var o = new GameObject { tag = tag };
+        o.SetActive(false);
+        return o;
+    }
+
+    /// <summary>A new active object with one component of the given kind.</summary>
+    protected static T With<T>(string tag = "Untagged") where T : Component, new() =>
+        new GameObject { tag = tag }.AddComponent<T>();
+}
