@@ -19,6 +19,12 @@ public abstract class GameTest : IDisposable
     {
         File.Delete(prefs);
         Environment.SetEnvironmentVariable("PLAYERPREFS_FILE", prefs);
+        Restart();
+    }
+
+    /// <summary>As a new start of the program: empty scene, statics as at load, PlayerPrefs from the file.</summary>
+    protected static void Restart()
+    {
         Engine.Reset();
         foreach (var t in typeof(Player).Assembly.GetTypes())
         {
@@ -41,4 +47,19 @@ public abstract class GameTest : IDisposable
     /// <summary>A new active object with one component of the given kind.</summary>
     protected static T With<T>(string tag = "Untagged") where T : Component, new() =>
         new GameObject { tag = tag }.AddComponent<T>();
+
+    /// <summary>The hero as a play scene holds it, alive: Animator, Rigidbody2D, shield, fade and hit effect.</summary>
+    protected static Player Hero()
+    {
+        var o = Obj("Player");
+        o.AddComponent<Animator>();
+        o.AddComponent<Rigidbody2D>();
+        var p = o.AddComponent<Player>();
+        p.shieldest = Obj();
+        p.InBLACK = Obj();
+        p.efekbos = Obj();
+        o.SetActive(true);
+        Darah.darah = 1;
+        return p;
+    }
 }
