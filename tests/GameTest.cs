@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using Xunit;
@@ -26,13 +27,12 @@ public abstract class GameTest : IDisposable
     protected static void Restart()
     {
         Engine.Reset();
-        foreach (var t in typeof(Player).Assembly.GetTypes())
-        {
-            foreach (var f in t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
-                f.SetValue(null, f.FieldType.IsValueType ? Activator.CreateInstance(f.FieldType) : null);
-            t.TypeInitializer?.Invoke(null, null);
-        }
+        foreach (var (f, value) in statics) f.SetValue(null, value);
     }
+
+    static readonly (FieldInfo, object)[] statics = typeof(Player).Assembly.GetTypes()
+        .SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic))
+        .Select(f => (f, f.GetValue(null))).ToArray();
 
     public void Dispose() => File.Delete(prefs);
 

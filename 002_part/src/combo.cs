@@ -75,177 +75,177 @@ public class combo : MonoBehaviour {
             totalcombo = 0;
             oldcombo = 0;
         }
-        // The first test is > 17, so any larger combo matches it, every later branch is
-        // unreachable, and nilai stays at 8. nilai is also never set back to 2.
+        // Each tier the combo has passed overrides the one before, so the highest sets nilai; a
+        // combo of 17 or fewer is paid the base 2.
+        nilai = 2;
         if (totalcombo > 17)
         {
             nilai = 8;
         }
-        else if (totalcombo > 37)
+        if (totalcombo > 37)
         {
             nilai = 13;
         }
-        else if (totalcombo > 57)
+        if (totalcombo > 57)
         {
             nilai = 19;
         }
-        else if (totalcombo > 77)
+        if (totalcombo > 77)
         {
             nilai = 25;
         }
-        else if (totalcombo > 97)
+        if (totalcombo > 97)
         {
             nilai = 31;
         }
-        else if (totalcombo > 117)
+        if (totalcombo > 117)
         {
             nilai = 39;
         }
-        else if (totalcombo > 137)
+        if (totalcombo > 137)
         {
             nilai = 48;
         }
-        else if (totalcombo > 157)
+        if (totalcombo > 157)
         {
             nilai = 60;
         }
-        else if (totalcombo > 177)
+        if (totalcombo > 177)
         {
             nilai = 70;
         }
-        else if (totalcombo > 197)
+        if (totalcombo > 197)
         {
             nilai = 80;
         }
-        else if (totalcombo > 217)
+        if (totalcombo > 217)
         {
             nilai = 90;
         }
-        else if (totalcombo > 237)
+        if (totalcombo > 237)
         {
             nilai = 100;
         }
-        else if (totalcombo > 257)
+        if (totalcombo > 257)
         {
             nilai = 110;
         }
-        else if (totalcombo > 277)
+        if (totalcombo > 277)
         {
             nilai = 120;
         }
-        else if (totalcombo > 297)
+        if (totalcombo > 297)
         {
             nilai = 130;
         }
-        else if (totalcombo > 317)
+        if (totalcombo > 317)
         {
             nilai = 140;
         }
-        else if (totalcombo > 337)
+        if (totalcombo > 337)
         {
             nilai = 150;
         }
-        else if (totalcombo > 357)
+        if (totalcombo > 357)
         {
             nilai = 170;
         }
-        else if (totalcombo > 377)
+        if (totalcombo > 377)
         {
             nilai = 190;
         }
-        else if (totalcombo > 397)
+        if (totalcombo > 397)
         {
             nilai = 200;
         }
-        else if (totalcombo > 437)
+        if (totalcombo > 437)
         {
             nilai = 220;
         }
-        // Overrides the table above when goldkalidua exceeds 1. The same ordering applies, so the
-        // result is 16 above 17.
+        // Overrides the table above when goldkalidua exceeds 1, in the same way.
         if (statusPLAYER.goldkalidua > 1)
         {
             if (totalcombo > 17)
             {
                 nilai = 16;
             }
-            else if (totalcombo > 37)
+            if (totalcombo > 37)
             {
                 nilai = 26;
             }
-            else if (totalcombo > 57)
+            if (totalcombo > 57)
             {
                 nilai = 38;
             }
-            else if (totalcombo > 77)
+            if (totalcombo > 77)
             {
                 nilai = 50;
             }
-            else if (totalcombo > 97)
+            if (totalcombo > 97)
             {
                 nilai = 62;
             }
-            else if (totalcombo > 117)
+            if (totalcombo > 117)
             {
                 nilai = 78;
             }
-            else if (totalcombo > 137)
+            if (totalcombo > 137)
             {
                 nilai = 96;
             }
-            else if (totalcombo > 157)
+            if (totalcombo > 157)
             {
                 nilai = 120;
             }
-            else if (totalcombo > 177)
+            if (totalcombo > 177)
             {
                 nilai = 140;
             }
-            else if (totalcombo > 197)
+            if (totalcombo > 197)
             {
                 nilai = 160;
             }
-            else if (totalcombo > 217)
+            if (totalcombo > 217)
             {
                 nilai = 180;
             }
-            else if (totalcombo > 237)
+            if (totalcombo > 237)
             {
                 nilai = 200;
             }
-            else if (totalcombo > 257)
+            if (totalcombo > 257)
             {
                 nilai = 220;
             }
-            else if (totalcombo > 277)
+            if (totalcombo > 277)
             {
                 nilai = 240;
             }
-            else if (totalcombo > 297)
+            if (totalcombo > 297)
             {
                 nilai = 260;
             }
-            else if (totalcombo > 317)
+            if (totalcombo > 317)
             {
                 nilai = 280;
             }
-            else if (totalcombo > 337)
+            if (totalcombo > 337)
             {
                 nilai = 300;
             }
-            else if (totalcombo > 357)
+            if (totalcombo > 357)
             {
                 nilai = 340;
             }
-            else if (totalcombo > 377)
+            if (totalcombo > 377)
             {
                 nilai = 380;
             }
-            else if (totalcombo > 397)
+            if (totalcombo > 397)
             {
                 nilai = 400;
             }
-            else if (totalcombo > 437)
+            if (totalcombo > 437)
             {
                 nilai = 440;
             }
@@ -259,10 +259,10 @@ public class combo : MonoBehaviour {
         yield return new WaitForSeconds(0.23f);
         anim.SetBool("PLUS", false);
         yield return new WaitForSeconds(1);
+        // An empty combo pays nothing; bonbon is left for bonus, which empties it once paid.
         if(totalcombo == 0)
         {
             bonus.terima = false;
-            bonus.bonbon = 0;
         }
         else
         {
