@@ -62,4 +62,15 @@ public abstract class GameTest : IDisposable
         Darah.darah = 1;
         return p;
     }
+
+    /// <summary>The collision the engine would send when an object of that tag touches the target.</summary>
+    protected static void Touch(GameObject target, string tag) =>
+        target.SendMessage("OnTriggerEnter2D", With<Collider2D>(tag));
+
+    protected static void Land(GameObject target) =>
+        target.SendMessage("OnCollisionEnter2D", new Collision2D { gameObject = new GameObject { tag = "Tanah" } });
+
+    protected static bool InScene(GameObject o) => Engine.objects.Contains(o);
+
+    protected static int Count(string tag) => Engine.objects.Count(o => o.tag == tag && o.activeSelf);
 }
