@@ -28,7 +28,7 @@ namespace UnityEngine
         internal static bool loading;
         static double time;
 
-        /// <summary>An empty scene at time 0, no key held, and PlayerPrefs read again from its file.</summary>
+        /// <summary>An empty scene at time 0, no key held, no level asked for, and PlayerPrefs read again from its file.</summary>
         public static void Reset()
         {
             objects.Clear();
@@ -39,6 +39,8 @@ namespace UnityEngine
             loading = false;
             time = 0;
             Time.timeScale = 1;
+            Application.loadedLevel = 0;
+            Application.loadedLevelName = null;
             PlayerPrefs.Reload();
             Advertisement.isInitialized = false;
             AdmobMIRETRA.bannerHidden = 0;
