@@ -71,7 +71,7 @@ namespace UnityEngine
         {
             Time.deltaTime = seconds * Time.timeScale;
             time += Time.deltaTime;
-            var live = objects.Where(o => o.activeSelf).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
+            var live = objects.Where(o => o.activeSelf && !o.destroyed).SelectMany(o => o.components.OfType<MonoBehaviour>()).ToList();
             foreach (var b in live.Where(b => !b.started && b.gameObject.activeSelf))
             {
                 b.started = true;

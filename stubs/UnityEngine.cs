@@ -86,7 +86,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => components.OfType<T>().FirstOrDefault();
 
-        /// <summary>The stand-in has no hierarchy: the object's own component is its first child's.</summary>
+        /// <summary>The stand-in has no hierarchy, so this looks at the object itself, where the engine looks first.</summary>
         public T GetComponentInChildren<T>() => GetComponent<T>();
 
         /// <summary>Calls the named message on every script of the object.</summary>
