@@ -1,8 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
+using UnityEngine.UI;
 using Xunit;
 
 // The scripts share static state: tests run one at a time.
@@ -42,6 +44,28 @@ public abstract class GameTest : IDisposable
         var o = new GameObject { tag = tag };
         o.SetActive(false);
         return o;
+    }
+
+    /// <summary>A script with each of its GameObject fields set to a new inactive object.</summary>
+    protected static T Wired<T>(Action<T> flags = null) where T : MonoBehaviour, new()
+    {
+        var o = Obj();
+        var c = o.AddComponent<T>();
+        foreach (var f in Objects<T>()) f.SetValue(c, Obj());
+        flags?.Invoke(c);
+        o.SetActive(true);
+        return c;
+    }
+
+    protected static IEnumerable<FieldInfo> Objects<T>() => typeof(T).GetFields().Where(f => f.FieldType == typeof(GameObject));
+
+    protected static Text GoldLabel(bool black = false)
+    {
+        var o = Obj();
+        var text = o.AddComponent<Text>();
+        o.AddComponent<Gold>().black = black;
+        o.SetActive(true);
+        return text;
     }
 
     /// <summary>A new active object with one component of the given kind.</summary>

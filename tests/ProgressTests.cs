@@ -1,26 +1,11 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
-using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
 public class ProgressTests : GameTest
 {
-    /// <summary>A script with each of its GameObject fields set to a new inactive object.</summary>
-    static T Wired<T>(Action<T> flags = null) where T : MonoBehaviour, new()
-    {
-        var o = Obj();
-        var c = o.AddComponent<T>();
-        foreach (var f in Objects<T>()) f.SetValue(c, Obj());
-        flags?.Invoke(c);
-        o.SetActive(true);
-        return c;
-    }
-
-    static IEnumerable<FieldInfo> Objects<T>() => typeof(T).GetFields().Where(f => f.FieldType == typeof(GameObject));
-
     static UnityIklan Chests(Action<UnityIklan> flags = null) => Wired(flags);
 
     [Fact]

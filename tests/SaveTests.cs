@@ -7,10 +7,7 @@ public class SaveTests : GameTest
     [Fact]
     public void Job1_DeleteAllPrefs_erases_what_Gold_saved()
     {
-        var label = Obj();
-        label.AddComponent<Text>();
-        label.AddComponent<Gold>();
-        label.SetActive(true);
+        GoldLabel();
         Engine.Frame();
         Gold.gold = 1234;
         Engine.Frame();
@@ -22,15 +19,6 @@ public class SaveTests : GameTest
         Assert.Equal(-1, PlayerPrefs.GetInt("gold", -1));
         Engine.Reset();
         Assert.Equal(-1, PlayerPrefs.GetInt("gold", -1));
-    }
-
-    static Text GoldLabel(bool black = false)
-    {
-        var o = Obj();
-        var text = o.AddComponent<Text>();
-        o.AddComponent<Gold>().black = black;
-        o.SetActive(true);
-        return text;
     }
 
     [Fact]

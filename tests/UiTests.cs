@@ -5,19 +5,10 @@ using Xunit;
 
 public class UiTests : GameTest
 {
-    static Text Label(GameObject o)
-    {
-        o.AddComponent<Text>();
-        return o.GetComponent<Text>();
-    }
-
     /// <summary>The gold label, the combo counter and the bonus payer, as the play scene holds them.</summary>
     static Text ComboScene()
     {
-        var gold = Obj();
-        Label(gold);
-        gold.AddComponent<Gold>();
-        gold.SetActive(true);
+        GoldLabel();
         var counter = Obj();
         counter.AddComponent<Animator>();
         var c = counter.AddComponent<combo>();
@@ -305,11 +296,9 @@ public class UiTests : GameTest
         a.KLIKInput();
         Assert.Equal("AKA", target.tulisan);
 
-        var reset = With<btnrecover>();
-        var letters = typeof(btnrecover).GetFields().Where(f => f.FieldType == typeof(GameObject)).ToList();
-        foreach (var f in letters) f.SetValue(reset, Obj());
+        var reset = Wired<btnrecover>();
         reset.RESET();
         Assert.Equal("", target.tulisan);
-        Assert.Equal(13, letters.Count(f => ((GameObject)f.GetValue(reset)).activeSelf));
+        Assert.Equal(13, Objects<btnrecover>().Count(f => ((GameObject)f.GetValue(reset)).activeSelf));
     }
 }
