@@ -275,7 +275,7 @@ public class ProgressTests : GameTest
     }
 
     [Fact]
-    public void Too_little_gold_charges_nothing_and_a_roll_above_40_wraps_to_1()
+    public void Too_little_gold_charges_nothing_a_won_chest_pays_5000_at_roll_29_and_a_roll_above_40_wraps_to_1()
     {
         var chest = Chests();
         Engine.Frame();
@@ -285,6 +285,12 @@ public class ProgressTests : GameTest
         Assert.True(chest.kurangduit.activeSelf);
         Assert.False(chest.panelhadiah.activeSelf);
         Assert.Equal(169999, Gold.gold);
+
+        UnityIklan.randoms = 29;
+        chest.SILVERCHEST();
+        chest.BRONZECHEST();
+        Assert.Equal(179999, Gold.gold);
+        Assert.True(chest.gold1.activeSelf);
 
         UnityIklan.randoms = 41;
         Engine.Frame();

@@ -529,7 +529,7 @@ public class UnityIklan : MonoBehaviour
             powerPotion.petir += 1;
             allinone.SetActive(true);
         }
-        else if (randoms >= 24 && randoms <= 28)
+        else if (randoms >= 24 && randoms <= 29)
         {
             Gold.gold += 5000;
             gold1.SetActive(true);
@@ -589,7 +589,7 @@ public class UnityIklan : MonoBehaviour
             powerPotion.petir += 1;
             allinone.SetActive(true);
         }
-        else if (randoms >= 24 && randoms <= 28)
+        else if (randoms >= 24 && randoms <= 29)
         {
             Gold.gold += 5000;
             gold1.SetActive(true);
