@@ -73,6 +73,13 @@ public class UiTests : GameTest
         Time.timeScale = 0.2f;
         Engine.Frame();
         Assert.Equal(20, Gold.gold);
+
+        Engine.Frame();
+        Time.timeScale = 1;
+        Hits(5);
+        Time.timeScale = 0.2f;
+        Engine.Frame();
+        Assert.Equal(30, Gold.gold);
     }
 
     [Fact]

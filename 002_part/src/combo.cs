@@ -16,8 +16,8 @@ public class combo : MonoBehaviour {
     int nilai;
     public GameObject textnya;
     /// <summary>
-    /// Makes sure the low-timescale payout happens only once; after that, further frames clear the
-    /// combo.
+    /// Makes sure the low-timescale payout happens only once per slowdown; after that, further slow
+    /// frames clear the combo, and a frame at normal speed allows the next payout.
     /// </summary>
     bool bisadapat;
     Animator anim;
@@ -67,6 +67,7 @@ public class combo : MonoBehaviour {
                 // Runs every frame while the combo is unchanged; a string StopCoroutine stops all
                 // copies once the combo grows.
                 StartCoroutine("kenol");
+                bisadapat = true;
 
             }
         }
