@@ -39,6 +39,13 @@ namespace UnityEngine
         public static void DestroyObject(Object obj) => Destroy(obj);
 
         public static void DontDestroyOnLoad(Object target) => ((GameObject)target).kept = true;
+
+        /// <summary>As in the engine, an object gone from the scene equals null.</summary>
+        public static bool operator ==(Object a, Object b) => ReferenceEquals(a, b) || Gone(a) && Gone(b);
+        public static bool operator !=(Object a, Object b) => !(a == b);
+        static bool Gone(Object o) => o is null || o is GameObject g && !Engine.objects.Contains(g);
+        public override bool Equals(object other) => base.Equals(other);
+        public override int GetHashCode() => base.GetHashCode();
     }
 
     public class GameObject : Object

@@ -244,6 +244,11 @@ public class HeroTests : GameTest
         Engine.Frame();
         Assert.Equal(0f, ally.transform.position.x);
         Assert.Equal(-10f, ally.GetComponent<Rigidbody2D>().velocity.x);
+
+        Object.Destroy(GameObject.FindWithTag("musuh"));
+        new GameObject { tag = "musuh" }.transform.position = new Vector3(20, 0);
+        Engine.Run(2);
+        Assert.True(ally.transform.position.x > 0);
     }
 
     [Fact]

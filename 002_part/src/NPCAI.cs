@@ -175,6 +175,11 @@ public class NPCAI : MonoBehaviour {
 
         if (pendetek)
         {
+            // A target destroyed since the last frame is searched for again before it is used.
+            if (wayPointenemy == null && bisacarimusuh)
+            {
+                wayPointenemy = GameObject.FindWithTag("musuh");
+            }
             // Beyond 5.1 units the ally walks; a target is needed here, so Update throws until one
             // is found.
             if (Vector3.Distance(transform.position, wayPointenemy.transform.position) > 5.1f)
