@@ -19,7 +19,7 @@ namespace UnityEngine.Advertisements
 
         public static bool IsReady() => isInitialized;
 
-        public static bool isReady(string placementId) => isInitialized;
+        public static bool IsReady(string placementId) => isInitialized;
 
         public static void Show(string placementId, ShowOptions options) => options.resultCallback?.Invoke(ShowResult.Finished);
     }

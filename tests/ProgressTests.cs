@@ -272,6 +272,14 @@ public class ProgressTests : GameTest
         UnityIklan.randoms = 14;
         chest.BRONZECHEST();
         Assert.Equal((0, 1), (Gold.winchestbronze, powerPotion.petir));
+
+        foreach (var buy in new System.Action[] { chest.BELICHESTGOLD, chest.UNGUCHESTBELI })
+        {
+            Gold.gold = 170000;
+            UnityIklan.randoms = 40;
+            buy();
+            Assert.InRange(UnityIklan.randoms, 1, 39);
+        }
     }
 
     [Fact]

@@ -11,7 +11,7 @@ public class UnityIklan : MonoBehaviour
     public GameObject aktiftombol;
     /// <summary>
     /// Static roll shared by all instances, expected in 1..40; Update wraps anything above 40 back
-    /// to 1, and UNGUCHEST adds to it after each use.
+    /// to 1, UNGUCHEST adds to it after each use, and each bought chest rolls it again.
     /// </summary>
     public static int randoms;
     /// <summary>
@@ -116,7 +116,7 @@ public class UnityIklan : MonoBehaviour
         options.resultCallback = AdCallbackhanler;
 
         // Show an ad if it's ready
-        if (Advertisement.isReady(zone))
+        if (Advertisement.IsReady(zone))
         {
             Advertisement.Show(zone, options);
         }
@@ -266,6 +266,7 @@ public class UnityIklan : MonoBehaviour
             }
             // With a 20k prize, a balance of exactly 65000 ends at 65000 + 20000 - 65000 = 20000.
             Gold.gold -= 65000;
+            randoms = UnityEngine.Random.Range(1, 40);
             sukses.SetActive(true);
         }
         else {
@@ -374,6 +375,7 @@ public class UnityIklan : MonoBehaviour
             }
             // For example, 170000 plus a 50k prize minus 170000 leaves 50000.
             Gold.gold -= 170000;
+            randoms = UnityEngine.Random.Range(1, 40);
             sukses.SetActive(true);
         }
         else
