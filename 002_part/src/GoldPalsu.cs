@@ -225,7 +225,7 @@ public class GoldPalsu : MonoBehaviour
                 survivalMode.timer += 30;
                 Player.kebal = true;
                 durasirage.durasistatic = 1;
-                Instantiate(PETIR, transform.position, transform.rotation);
+                Instantiate(PETIR, transform.position, transform.rotation).SetActive(true);
                 powerPotion.hidup -= 1;
                 
             }

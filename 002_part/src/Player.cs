@@ -229,19 +229,19 @@ public class Player : MonoBehaviour
             }
             if (animator.GetBool("attack2"))
             {
-                animator.ResetTrigger("attack1");
+                animator.ResetTrigger("attack2");
             }
             if (animator.GetBool("attack3"))
             {
-                animator.ResetTrigger("attack1");
+                animator.ResetTrigger("attack3");
             }
             if (animator.GetBool("attack4"))
             {
-                animator.ResetTrigger("attack1");
+                animator.ResetTrigger("attack4");
             }
             if (animator.GetBool("attack5"))
             {
-                animator.ResetTrigger("attack1");
+                animator.ResetTrigger("attack5");
             }
         }
 
@@ -536,6 +536,7 @@ public class Player : MonoBehaviour
                 if (col.gameObject.tag == "EnemyRB3")
                 {
                     Darah.darah -= 0.03f;
+                    merah = 0;
                     efekbos.SetActive(true);
                     StartCoroutine("pluseffect");
                 }
