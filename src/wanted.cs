@@ -7,7 +7,6 @@ public class wanted : MonoBehaviour {
 	
 	public void Update() {
         // Viewport coordinates range zero to one across the camera view.
-        Vector3 screen_point = Camera.main.WorldToViewportPoint(target.position);
-        transform.position = screen_point;
+        transform.position = Camera.main.WorldToViewportPoint(target.position);
     }
 }
